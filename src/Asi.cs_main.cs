@@ -1,0 +1,88 @@
+using UnityEngine;
+using System;
+
+/// <summary>
+/// Each public Tik method is a button handler.
+/// </summary>
+public class rekl1_sc : MonoBehaviour
+{
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+
+	public void Tik()
+	{
+		string uk = "market://details?id=com.cybevex.archer";
+		Application.OpenURL(uk);
+		try
+		{
+			// Analytics runs after the store page is opened, so a throw here (for example from Asi
+			// or Ana) cannot stop the redirect; the catch only logs it.
+			Asi.Anl("myrek_sa", Ana.lev_i.ToString(), SystemInfo.deviceModel);
+		}
+		catch (Exception ex)
+		{
+			Debug.Log(ex.ToString());
+		}
+	}
+
+
+	public void Tik2()
+	{
+		string uk = "market://details?id=com.cybevex.racing";
+		Application.OpenURL(uk);
+		try
+		{
+			Asi.Anl("myrek_rg", Ana.lev_i.ToString(), SystemInfo.deviceModel);
+		}
+		catch (Exception ex)
+		{
+			Debug.Log(ex.ToString());
+		}
+	}
+}
+
+public class rekl2_sc : MonoBehaviour
+{
+	void Start()
+	{
+
+	}
+
+	void Update()
+	{
+
+	}
+
+	public void Tik3()
+	{
+		string uk = "market://details?id=com.cybevex.dinosaurs";
+		Application.OpenURL(uk);
+		try
+		{
+			Asi.Anl("myrek_da", Ana.lev_i.ToString(), SystemInfo.deviceModel);
+		}
+		catch (Exception ex)
+		{
+			Debug.Log(ex.ToString());
+		}
+	}
+
+	public void Tik4()
+	{
+		string uk = "market://details?id=com.cybevex.anaconda";
+		Application.OpenURL(uk);
+		try
+		{
+			Asi.Anl("myrek_ss", Ana.lev_i.ToString(), SystemInfo.deviceModel);
+		}
+		catch (Exception ex)
+		{
+			Debug.Log(ex.ToString());
+		}
+	}
+}
