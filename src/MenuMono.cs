@@ -456,8 +456,8 @@ public class MenuMono : MonoBehaviour
                                 break;
                             // Score pop-ups. m5b == 1 means a score event is waiting. When m5c is
                             // 2, m5_reg2 is copied into m5_reg and the step reruns next frame.
-                            // After that, m5c == 1 clears both flags. So each event fills one
-                            // pop-up slot.
+                            // After that, m5c == 1 clears both flags and leaves the step. So each
+                            // event fills one pop-up slot.
                             case 2:
                                 if (Ana.m5b == 1)
                                 {
@@ -465,6 +465,7 @@ public class MenuMono : MonoBehaviour
                                     {
                                         Ana.m5b = 0;
                                         Ana.m5c = 0;
+                                        break;
                                     }
                                     else if (Ana.m5c == 2)
                                     {
