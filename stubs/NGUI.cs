@@ -20,21 +20,13 @@ public class UILabel : MonoBehaviour
     public string text = "";
 }
 
-/// <summary>
-/// A tween plays its factor from 0 to 1 in one unscaled second while it is enabled.
-/// </summary>
 public class UITweener : MonoBehaviour
 {
-    public float tweenFactor = 1f;
-
-    void Update()
-    {
-        tweenFactor = System.Math.Min(1f, tweenFactor + Time.unscaledDeltaTime);
-    }
-
+    /// <summary>
+    /// Nothing is drawn, so there is no tween to rewind.
+    /// </summary>
     public void ResetToBeginning()
     {
-        tweenFactor = 0f;
     }
 }
 
