@@ -55,8 +55,9 @@ public static class Scene
         string butonlar = "scrollView";
         for (int i = 1; i <= 40; i++)
         {
-            butonlar += " v" + i.ToString("000");
-            satir_l.Add("v" + i.ToString("000") + " starz+UISprite star1+UISprite star2+UISprite star3+UISprite kilit+UISprite");
+            string ad = "v" + i.ToString("000");
+            butonlar += " " + ad;
+            satir_l.Add(ad + " starz+UISprite star1+UISprite star2+UISprite star3+UISprite kilit+UISprite");
         }
         satir_l.Insert(sahne.Length, butonlar);
 
