@@ -287,8 +287,7 @@ public class MenuMono : MonoBehaviour
                                             // and so on; for index 2, (2 + 1) % 3 = 0. Every other
                                             // level goes through the interstitial rotation in
                                             // GOLOReklam.
-                                            uint ab = (Ana.lev_i + 1) % 3;
-                                            if (ab == 0 && Ana.lev_i > 0)
+                                            if ((Ana.lev_i + 1) % 3 == 0 && Ana.lev_i > 0)
                                             {
                                                 GOLO_U();
                                             }
@@ -634,7 +633,7 @@ public class MenuMono : MonoBehaviour
                             // Timeline in unscaled seconds since the step started. The first star
                             // appears after 3.5, the second after 4 and the third after 4.5. The
                             // buttons appear after 5.
-                            Ana.levelok_c += (Time.unscaledDeltaTime) * 1;
+                            Ana.levelok_c += Time.unscaledDeltaTime;
                             switch (Ana.levelok_m)
                             {
                                 // Hides the buttons until the animation ends. The new-score
@@ -1249,7 +1248,7 @@ public class MenuMono : MonoBehaviour
             Ana.ctrl_time.text = yazi_s;
 
             // The second label uses zzaman plus 0.01, cut with the same width rules.
-            float kal_dc = Ana.zzaman + (1f * 0.01f);
+            float kal_dc = Ana.zzaman + 0.01f;
             if (kal_dc >= 100)
             { yazi_s = kal_dc.ToString().Substring(0, 3); }
             else if (kal_dc >= 10)

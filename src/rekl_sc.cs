@@ -16,8 +16,7 @@ public class rekl1_sc : MonoBehaviour
 
 	public void Tik()
 	{
-		string uk = "market://details?id=com.cybevex.archer";
-		Application.OpenURL(uk);
+		Application.OpenURL("market://details?id=com.cybevex.archer");
 		try
 		{
 			// Analytics runs after the store page is opened, so a throw here (for example from Asi
@@ -33,8 +32,7 @@ public class rekl1_sc : MonoBehaviour
 
 	public void Tik2()
 	{
-		string uk = "market://details?id=com.cybevex.racing";
-		Application.OpenURL(uk);
+		Application.OpenURL("market://details?id=com.cybevex.racing");
 		try
 		{
 			Asi.Anl("myrek_rg", Ana.lev_i.ToString(), SystemInfo.deviceModel);
@@ -60,8 +58,7 @@ public class rekl2_sc : MonoBehaviour
 
 	public void Tik3()
 	{
-		string uk = "market://details?id=com.cybevex.dinosaurs";
-		Application.OpenURL(uk);
+		Application.OpenURL("market://details?id=com.cybevex.dinosaurs");
 		try
 		{
 			Asi.Anl("myrek_da", Ana.lev_i.ToString(), SystemInfo.deviceModel);
@@ -74,8 +71,7 @@ public class rekl2_sc : MonoBehaviour
 
 	public void Tik4()
 	{
-		string uk = "market://details?id=com.cybevex.anaconda";
-		Application.OpenURL(uk);
+		Application.OpenURL("market://details?id=com.cybevex.anaconda");
 		try
 		{
 			Asi.Anl("myrek_ss", Ana.lev_i.ToString(), SystemInfo.deviceModel);
