@@ -860,9 +860,6 @@ public class MenuMono : MonoBehaviour
                             }
                             else
                                 Ana.engbitti_label.text = Ana.dil_l[Ana.set_dil][37] + "!!!";
-                            if (Ana.enbitti_sprite != null)
-                            {
-                            }
                             Ana.m8a = 2;
                             Ana.re_b = true;
                             break;
@@ -954,16 +951,13 @@ public class MenuMono : MonoBehaviour
             }
 
             // Fires once, between 1.8 s and 4 s into play. Setting m5_t to 5 moves it out of the
-            // window. The sprite is hidden in both branches.
+            // window.
             Ana.m5_t += Time.deltaTime;
             if (Ana.m5_t > 1.8f && Ana.m5_t < 4)
             {
                 Ana.m5_t = 5;
-                if (Ana.lev_i == 0) { NGUITools.SetActive(Ana.sprite_howtoplay, false); } else { NGUITools.SetActive(Ana.sprite_howtoplay, false); }
+                NGUITools.SetActive(Ana.sprite_howtoplay, false);
             }
-        }
-        if (!Ana.game_b)
-        {
         }
     }
 
