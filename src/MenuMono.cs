@@ -106,12 +106,10 @@ public class MenuMono : MonoBehaviour
         // progress changes.
         if (Ana.re2_b)
         {
+            Ana.re2_b = false;
+            for (int go_i = 0; go_i < 40; go_i++)
             {
-                Ana.re2_b = false;
-                for (int go_i = 0; go_i < 40; go_i++)
-                {
-                    YildizLock(Ana.lev_go[go_i], go_i);
-                }
+                YildizLock(Ana.lev_go[go_i], go_i);
             }
         }
         // re_b is cleared before the switch. Any case that needs another step on the next frame
@@ -278,30 +276,25 @@ public class MenuMono : MonoBehaviour
                                 loading_c += Time.deltaTime;
                                 if (loading_c > 0.8f)
                                 {
+                                    loading_c = 0;
+                                    Ana.ilkacis_b = 0;
+                                    // On every third level the video ad is tried directly.
+                                    // Levels shown as 3, 6, 9 and so on have index 2, 5, 8
+                                    // and so on; for index 2, (2 + 1) % 3 = 0. Every other
+                                    // level goes through the interstitial rotation in
+                                    // GOLOReklam.
+                                    if ((Ana.lev_i + 1) % 3 == 0 && Ana.lev_i > 0)
                                     {
-                                        loading_c = 0;
-                                        {
-                                            Ana.ilkacis_b = 0;
-                                            // On every third level the video ad is tried directly.
-                                            // Levels shown as 3, 6, 9 and so on have index 2, 5, 8
-                                            // and so on; for index 2, (2 + 1) % 3 = 0. Every other
-                                            // level goes through the interstitial rotation in
-                                            // GOLOReklam.
-                                            if ((Ana.lev_i + 1) % 3 == 0 && Ana.lev_i > 0)
-                                            {
-                                                GOLO_U();
-                                            }
-                                            else
-                                            {
-                                                GOLOReklam();
-                                            }
-                                        }
-                                        Ana.m4a = 5;
-                                        Ana.re_b = true;
-                                        // The timer was reset above, so step 5 waits its own 0.2
-                                        // s.
-                                        pre_t = 0f;
+                                        GOLO_U();
                                     }
+                                    else
+                                    {
+                                        GOLOReklam();
+                                    }
+                                    Ana.m4a = 5;
+                                    Ana.re_b = true;
+                                    // The timer was reset above, so step 5 waits its own 0.2 s.
+                                    pre_t = 0f;
 
 
                                 }
@@ -479,17 +472,15 @@ public class MenuMono : MonoBehaviour
                                     // are set, new values are not shown.
                                     if (!Ana.puan1_b)
                                     {
-                                        {
-                                            Ana.puan1_b = true;
-                                            Ana.puan1.text = Ana.m5_reg.ToString();
-                                            NGUITools.SetActive(Ana.puan1.gameObject, true);
-                                            // Each pop-up label needs at least two tweeners under
-                                            // it. Both are restarted from the beginning.
-                                            Ana.puan1.GetComponentsInChildren<UITweener>()[0].enabled = true;
-                                            Ana.puan1.GetComponentsInChildren<UITweener>()[0].ResetToBeginning();
-                                            Ana.puan1.GetComponentsInChildren<UITweener>()[1].enabled = true;
-                                            Ana.puan1.GetComponentsInChildren<UITweener>()[1].ResetToBeginning();
-                                        }
+                                        Ana.puan1_b = true;
+                                        Ana.puan1.text = Ana.m5_reg.ToString();
+                                        NGUITools.SetActive(Ana.puan1.gameObject, true);
+                                        // Each pop-up label needs at least two tweeners under
+                                        // it. Both are restarted from the beginning.
+                                        Ana.puan1.GetComponentsInChildren<UITweener>()[0].enabled = true;
+                                        Ana.puan1.GetComponentsInChildren<UITweener>()[0].ResetToBeginning();
+                                        Ana.puan1.GetComponentsInChildren<UITweener>()[1].enabled = true;
+                                        Ana.puan1.GetComponentsInChildren<UITweener>()[1].ResetToBeginning();
                                     }
                                     else if (!Ana.puan2_b)
                                     {
@@ -503,15 +494,13 @@ public class MenuMono : MonoBehaviour
                                     }
                                     else if (!Ana.puan3_b)
                                     {
-                                        {
-                                            Ana.puan3_b = true;
-                                            Ana.puan3.text = Ana.m5_reg.ToString();
-                                            NGUITools.SetActive(Ana.puan3.gameObject, true);
-                                            Ana.puan3.GetComponentsInChildren<UITweener>()[0].enabled = true;
-                                            Ana.puan3.GetComponentsInChildren<UITweener>()[0].ResetToBeginning();
-                                            Ana.puan3.GetComponentsInChildren<UITweener>()[1].enabled = true;
-                                            Ana.puan3.GetComponentsInChildren<UITweener>()[1].ResetToBeginning();
-                                        }
+                                        Ana.puan3_b = true;
+                                        Ana.puan3.text = Ana.m5_reg.ToString();
+                                        NGUITools.SetActive(Ana.puan3.gameObject, true);
+                                        Ana.puan3.GetComponentsInChildren<UITweener>()[0].enabled = true;
+                                        Ana.puan3.GetComponentsInChildren<UITweener>()[0].ResetToBeginning();
+                                        Ana.puan3.GetComponentsInChildren<UITweener>()[1].enabled = true;
+                                        Ana.puan3.GetComponentsInChildren<UITweener>()[1].ResetToBeginning();
                                     }
                                 }
                                 break;
@@ -671,15 +660,13 @@ public class MenuMono : MonoBehaviour
                                         // shows the buttons at once.
                                         if (Ana.levelok_star > 0)
                                         {
-                                            {
-                                                Ana.levelok_m = 2;
-                                                if (!Ana.as_star1.isPlaying) { Ana.as_star1.Play(); }
-                                                NGUITools.SetActive(Ana.aferin_yildiz1_sprite, true);
-                                                Ana.aferin_yildiz1_sprite.GetComponentsInChildren<UITweener>()[0].enabled = true;
-                                                Ana.aferin_yildiz1_sprite.GetComponentsInChildren<UITweener>()[0].ResetToBeginning();
-                                                Ana.aferin_yildiz1_sprite.GetComponentsInChildren<UITweener>()[1].enabled = true;
-                                                Ana.aferin_yildiz1_sprite.GetComponentsInChildren<UITweener>()[1].ResetToBeginning();
-                                            }
+                                            Ana.levelok_m = 2;
+                                            if (!Ana.as_star1.isPlaying) { Ana.as_star1.Play(); }
+                                            NGUITools.SetActive(Ana.aferin_yildiz1_sprite, true);
+                                            Ana.aferin_yildiz1_sprite.GetComponentsInChildren<UITweener>()[0].enabled = true;
+                                            Ana.aferin_yildiz1_sprite.GetComponentsInChildren<UITweener>()[0].ResetToBeginning();
+                                            Ana.aferin_yildiz1_sprite.GetComponentsInChildren<UITweener>()[1].enabled = true;
+                                            Ana.aferin_yildiz1_sprite.GetComponentsInChildren<UITweener>()[1].ResetToBeginning();
                                         }
                                         else
                                         {
@@ -695,16 +682,14 @@ public class MenuMono : MonoBehaviour
                                         // With one star, it skips to the buttons.
                                         if (Ana.levelok_star > 1)
                                         {
-                                            {
-                                                Ana.levelok_m = 3;
-                                                if (!Ana.as_star2.isPlaying) { Ana.as_star2.Play(); }
-                                                NGUITools.SetActive(Ana.aferin_yildiz2_sprite, true);
-                                                Ana.aferin_yildiz2_sprite.GetComponentsInChildren<UITweener>()[0].enabled = true;
-                                                Ana.aferin_yildiz2_sprite.GetComponentsInChildren<UITweener>()[0].ResetToBeginning();
-                                                Ana.aferin_yildiz2_sprite.GetComponentsInChildren<UITweener>()[1].enabled = true;
-                                                Ana.aferin_yildiz2_sprite.GetComponentsInChildren<UITweener>()[1].ResetToBeginning();
+                                            Ana.levelok_m = 3;
+                                            if (!Ana.as_star2.isPlaying) { Ana.as_star2.Play(); }
+                                            NGUITools.SetActive(Ana.aferin_yildiz2_sprite, true);
+                                            Ana.aferin_yildiz2_sprite.GetComponentsInChildren<UITweener>()[0].enabled = true;
+                                            Ana.aferin_yildiz2_sprite.GetComponentsInChildren<UITweener>()[0].ResetToBeginning();
+                                            Ana.aferin_yildiz2_sprite.GetComponentsInChildren<UITweener>()[1].enabled = true;
+                                            Ana.aferin_yildiz2_sprite.GetComponentsInChildren<UITweener>()[1].ResetToBeginning();
 
-                                            }
                                         }
                                         else
                                         {
@@ -721,17 +706,15 @@ public class MenuMono : MonoBehaviour
                                         // past the 5-second button gate.
                                         if (Ana.levelok_star > 2)
                                         {
-                                            {
-                                                Ana.levelok_m = 4;
-                                                if (!Ana.as_star3.isPlaying) { Ana.as_star3.Play(); }
-                                                NGUITools.SetActive(Ana.aferin_yildiz3_sprite, true);
-                                                Ana.aferin_yildiz3_sprite.GetComponentsInChildren<UITweener>()[0].enabled = true;
-                                                Ana.aferin_yildiz3_sprite.GetComponentsInChildren<UITweener>()[0].ResetToBeginning();
-                                                Ana.aferin_yildiz3_sprite.GetComponentsInChildren<UITweener>()[1].enabled = true;
-                                                Ana.aferin_yildiz3_sprite.GetComponentsInChildren<UITweener>()[1].ResetToBeginning();
-                                                Ana.levelok_c = 6.2f;
+                                            Ana.levelok_m = 4;
+                                            if (!Ana.as_star3.isPlaying) { Ana.as_star3.Play(); }
+                                            NGUITools.SetActive(Ana.aferin_yildiz3_sprite, true);
+                                            Ana.aferin_yildiz3_sprite.GetComponentsInChildren<UITweener>()[0].enabled = true;
+                                            Ana.aferin_yildiz3_sprite.GetComponentsInChildren<UITweener>()[0].ResetToBeginning();
+                                            Ana.aferin_yildiz3_sprite.GetComponentsInChildren<UITweener>()[1].enabled = true;
+                                            Ana.aferin_yildiz3_sprite.GetComponentsInChildren<UITweener>()[1].ResetToBeginning();
+                                            Ana.levelok_c = 6.2f;
 
-                                            }
                                         }
                                         else
                                         {
