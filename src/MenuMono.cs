@@ -1053,27 +1053,27 @@ public class MenuMono : MonoBehaviour
         {
             UISprite[] uisprite_arr = gob_a.GetComponentsInChildren<UISprite>();
 
-            foreach (Component uisprite in uisprite_arr)
+            foreach (UISprite uisprite in uisprite_arr)
             {
                 if (uisprite.gameObject.name == "starz")
                 {
-                    uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                    uisprite.enabled = false;
                 }
                 else if (uisprite.gameObject.name == "star1")
                 {
-                    uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                    uisprite.enabled = false;
                 }
                 else if (uisprite.gameObject.name == "star2")
                 {
-                    uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                    uisprite.enabled = false;
                 }
                 else if (uisprite.gameObject.name == "star3")
                 {
-                    uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                    uisprite.enabled = false;
                 }
                 else if (uisprite.gameObject.name == "kilit")
                 {
-                    uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                    uisprite.enabled = true;
                 }
             }
 
@@ -1084,56 +1084,56 @@ public class MenuMono : MonoBehaviour
             {
 
                 UISprite[] uisprite_arr = gob_a.GetComponentsInChildren<UISprite>();
-                foreach (Component uisprite in uisprite_arr)
+                foreach (UISprite uisprite in uisprite_arr)
                 {
 
                     if (uisprite.gameObject.name == "starz")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star1")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                     else if (uisprite.gameObject.name == "star2")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                     else if (uisprite.gameObject.name == "star3")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                     else if (uisprite.gameObject.name == "kilit")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                 }
             }
             else if (Ana.levs[nn].stars == 1)
             {
                 UISprite[] uisprite_arr = gob_a.GetComponentsInChildren<UISprite>();
-                foreach (Component uisprite in uisprite_arr)
+                foreach (UISprite uisprite in uisprite_arr)
                 {
 
                     if (uisprite.gameObject.name == "starz")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star1")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star2")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                     else if (uisprite.gameObject.name == "star3")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                     else if (uisprite.gameObject.name == "kilit")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                 }
             }
@@ -1141,56 +1141,56 @@ public class MenuMono : MonoBehaviour
             else if (Ana.levs[nn].stars == 2)
             {
                 UISprite[] uisprite_arr = gob_a.GetComponentsInChildren<UISprite>();
-                foreach (Component uisprite in uisprite_arr)
+                foreach (UISprite uisprite in uisprite_arr)
                 {
 
                     if (uisprite.gameObject.name == "starz")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star1")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star2")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star3")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                     else if (uisprite.gameObject.name == "kilit")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                 }
             }
             else if (Ana.levs[nn].stars == 3)
             {
                 UISprite[] uisprite_arr = gob_a.GetComponentsInChildren<UISprite>();
-                foreach (Component uisprite in uisprite_arr)
+                foreach (UISprite uisprite in uisprite_arr)
                 {
 
                     if (uisprite.gameObject.name == "starz")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star1")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star2")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star3")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "kilit")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                 }
             }
@@ -1278,90 +1278,90 @@ public class MenuMono : MonoBehaviour
         switch (m)
         {
             case 0:
-                foreach (Component uisprite in uisprite_arr)
+                foreach (UISprite uisprite in uisprite_arr)
                 {
 
                     if (uisprite.gameObject.name == "starz")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star1")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                     else if (uisprite.gameObject.name == "star2")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                     else if (uisprite.gameObject.name == "star3")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                 }
                 break;
             case 1:
-                foreach (Component uisprite in uisprite_arr)
+                foreach (UISprite uisprite in uisprite_arr)
                 {
 
                     if (uisprite.gameObject.name == "starz")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star1")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star2")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                     else if (uisprite.gameObject.name == "star3")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                 }
                 break;
             case 2:
-                foreach (Component uisprite in uisprite_arr)
+                foreach (UISprite uisprite in uisprite_arr)
                 {
 
                     if (uisprite.gameObject.name == "starz")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star1")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star2")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star3")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                 }
                 break;
             case 3:
-                foreach (Component uisprite in uisprite_arr)
+                foreach (UISprite uisprite in uisprite_arr)
                 {
 
                     if (uisprite.gameObject.name == "starz")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star1")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star2")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star3")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                 }
                 break;
@@ -1379,90 +1379,90 @@ public class MenuMono : MonoBehaviour
         switch (m)
         {
             case 0:
-                foreach (Component uisprite in uisprite_arr)
+                foreach (UISprite uisprite in uisprite_arr)
                 {
 
                     if (uisprite.gameObject.name == "starz")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star1")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                     else if (uisprite.gameObject.name == "star2")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                     else if (uisprite.gameObject.name == "star3")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                 }
                 break;
             case 1:
-                foreach (Component uisprite in uisprite_arr)
+                foreach (UISprite uisprite in uisprite_arr)
                 {
 
                     if (uisprite.gameObject.name == "starz")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star1")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star2")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                     else if (uisprite.gameObject.name == "star3")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                 }
                 break;
             case 2:
-                foreach (Component uisprite in uisprite_arr)
+                foreach (UISprite uisprite in uisprite_arr)
                 {
 
                     if (uisprite.gameObject.name == "starz")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star1")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star2")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star3")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = false;
+                        uisprite.enabled = false;
                     }
                 }
                 break;
             case 3:
-                foreach (Component uisprite in uisprite_arr)
+                foreach (UISprite uisprite in uisprite_arr)
                 {
 
                     if (uisprite.gameObject.name == "starz")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star1")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star2")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                     else if (uisprite.gameObject.name == "star3")
                     {
-                        uisprite.gameObject.GetComponent<UISprite>().enabled = true;
+                        uisprite.enabled = true;
                     }
                 }
                 break;
