@@ -10,7 +10,7 @@ public class MenuMono : MonoBehaviour
     /// <summary>
     /// Frame counter for ReLabels. The time labels are rebuilt only on every fourth call.
     /// </summary>
-    uint c;
+    uint relabel_c;
     int gecis_c_z;
 
     int video_finished_c_z;
@@ -27,7 +27,7 @@ public class MenuMono : MonoBehaviour
     /// </summary>
     void Start()
     {
-        c = 0;
+        relabel_c = 0;
 
         string lev_go_n = "v";
         int go_i = 0;
@@ -1047,11 +1047,11 @@ public class MenuMono : MonoBehaviour
     /// unlocked level shows the "starz" base plus star1 to star3 up to its star count. A star count
     /// outside 0 to 3 leaves the sprites as they were.
     /// </summary>
-    void YildizLock(GameObject gob_a, int nn)
+    void YildizLock(GameObject lev_bt, int lev_no)
     {
-        if (Ana.levs[nn].lock_b)
+        if (Ana.levs[lev_no].lock_b)
         {
-            UISprite[] uisprite_arr = gob_a.GetComponentsInChildren<UISprite>();
+            UISprite[] uisprite_arr = lev_bt.GetComponentsInChildren<UISprite>();
 
             foreach (UISprite uisprite in uisprite_arr)
             {
@@ -1080,10 +1080,10 @@ public class MenuMono : MonoBehaviour
         }
         else
         {
-            if (Ana.levs[nn].stars == 0)
+            if (Ana.levs[lev_no].stars == 0)
             {
 
-                UISprite[] uisprite_arr = gob_a.GetComponentsInChildren<UISprite>();
+                UISprite[] uisprite_arr = lev_bt.GetComponentsInChildren<UISprite>();
                 foreach (UISprite uisprite in uisprite_arr)
                 {
 
@@ -1109,9 +1109,9 @@ public class MenuMono : MonoBehaviour
                     }
                 }
             }
-            else if (Ana.levs[nn].stars == 1)
+            else if (Ana.levs[lev_no].stars == 1)
             {
-                UISprite[] uisprite_arr = gob_a.GetComponentsInChildren<UISprite>();
+                UISprite[] uisprite_arr = lev_bt.GetComponentsInChildren<UISprite>();
                 foreach (UISprite uisprite in uisprite_arr)
                 {
 
@@ -1138,9 +1138,9 @@ public class MenuMono : MonoBehaviour
                 }
             }
 
-            else if (Ana.levs[nn].stars == 2)
+            else if (Ana.levs[lev_no].stars == 2)
             {
-                UISprite[] uisprite_arr = gob_a.GetComponentsInChildren<UISprite>();
+                UISprite[] uisprite_arr = lev_bt.GetComponentsInChildren<UISprite>();
                 foreach (UISprite uisprite in uisprite_arr)
                 {
 
@@ -1166,9 +1166,9 @@ public class MenuMono : MonoBehaviour
                     }
                 }
             }
-            else if (Ana.levs[nn].stars == 3)
+            else if (Ana.levs[lev_no].stars == 3)
             {
-                UISprite[] uisprite_arr = gob_a.GetComponentsInChildren<UISprite>();
+                UISprite[] uisprite_arr = lev_bt.GetComponentsInChildren<UISprite>();
                 foreach (UISprite uisprite in uisprite_arr)
                 {
 
@@ -1210,9 +1210,9 @@ public class MenuMono : MonoBehaviour
         // to "12.3". Values of at least 1 and below 10 are cut to 3 characters ("9.8"). Values
         // below 1 show a single character.
         string yazi_s = (Ana.zaman + 0.0001f).ToString() + "0000";
-        if (++c > 3)
+        if (++relabel_c > 3)
         {
-            c = 0;
+            relabel_c = 0;
 
             if (Ana.zaman >= 100)
             { yazi_s = yazi_s.Substring(0, 3); }
